@@ -13,12 +13,12 @@ internal class Launcher {
         try {
             string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
             string gui = Path.Combine(baseDirectory, "アプリ本体");
-            string signed = Path.Combine(gui, "動画・音声変換.exe");
-            if (!File.Exists(signed)) {
+            string appExe = Path.Combine(gui, "動画・音声変換.exe");
+            if (!File.Exists(appExe)) {
                 MessageBox.Show("アプリ本体が見つかりません。アプリ本体フォルダを移動・削除せず、ルートの動画・音声変換.exeから起動してください。", "動画・音声変換", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            ProcessStartInfo info = new ProcessStartInfo(signed);
+            ProcessStartInfo info = new ProcessStartInfo(appExe);
             // The main program runs with its own folder as working directory, so relative paths
             // resolve there instead of the launcher's folder.
             info.WorkingDirectory = gui;
